@@ -1,0 +1,22 @@
+using System.Drawing.Design;
+namespace IomLegacyRCW
+{
+	/// <summary>
+	/// Add and remove pairs for reference-image progress events. Remove matches the delegate with
+	/// Equals.
+	/// </summary>
+	internal interface ICameraReferenceImageEvents_Event
+	{
+		void add_OnStartAcquireImage(ICameraReferenceImageEvents_OnStartAcquireImageEventHandler a);
+
+		void remove_OnStartAcquireImage(ICameraReferenceImageEvents_OnStartAcquireImageEventHandler a);
+
+		void add_OnAcquireImage(ICameraReferenceImageEvents_OnAcquireImageEventHandler a);
+
+		void remove_OnAcquireImage(ICameraReferenceImageEvents_OnAcquireImageEventHandler a);
+
+		void add_OnStopAcquireImage(ICameraReferenceImageEvents_OnStopAcquireImageEventHandler a);
+
+		void remove_OnStopAcquireImage(ICameraReferenceImageEvents_OnStopAcquireImageEventHandler a);
+	}
+}
