@@ -60,5 +60,23 @@ namespace IomLegacyRCW
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern enSetupVerResult VerifySetup([In][MarshalAs(UnmanagedType.Interface)] ICameraAcqParams pParams);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void add_InsertionStateChanged(ICameraDetectorEvents_InsertionStateChangedEventHandler a);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void remove_InsertionStateChanged(ICameraDetectorEvents_InsertionStateChangedEventHandler a);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void add_StateChanged(ICameraDetectorEvents_StateChangedEventHandler a);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void remove_StateChanged(ICameraDetectorEvents_StateChangedEventHandler a);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void add_AcquisitionStateChanged(ICameraDetectorEvents_AcquisitionStateChangedEventHandler a);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void remove_AcquisitionStateChanged(ICameraDetectorEvents_AcquisitionStateChangedEventHandler a);
 	}
 }

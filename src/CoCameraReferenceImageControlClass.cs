@@ -19,5 +19,23 @@ namespace IomLegacyRCW
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void AcquireGainCorrectionReferenceImages();
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void add_OnStartAcquireImage(ICameraReferenceImageEvents_OnStartAcquireImageEventHandler a);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void remove_OnStartAcquireImage(ICameraReferenceImageEvents_OnStartAcquireImageEventHandler a);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void add_OnAcquireImage(ICameraReferenceImageEvents_OnAcquireImageEventHandler a);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void remove_OnAcquireImage(ICameraReferenceImageEvents_OnAcquireImageEventHandler a);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void add_OnStopAcquireImage(ICameraReferenceImageEvents_OnStopAcquireImageEventHandler a);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void remove_OnStopAcquireImage(ICameraReferenceImageEvents_OnStopAcquireImageEventHandler a);
 	}
 }

@@ -1,4 +1,3 @@
-using Fei.Common.gen;
 using Fei.Imaging.gen;
 using System;
 using System.Runtime.CompilerServices;

@@ -3,6 +3,12 @@ namespace IomLegacyRCW {
     using System.Runtime.InteropServices;
 
     
+    [ComImport()]
+    [Guid("5A0C3E2D-7B41-4F6E-9C8A-2D1E6B4F3A90")]
+    [TypeLibType(((TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FNonExtensible)))]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    public interface ICameraAcqParams {
+    }
     /// <summary>
     /// The declaration order is the vtable order, because the interface derives from IUnknown.
     /// Members must never be reordered or inserted. The inherited InsertionStateChanged is
@@ -170,6 +176,9 @@ namespace IomLegacyRCW {
     
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void ICameraReferenceImageEvents_OnAcquireImageEventHandler([System.Runtime.InteropServices.In()] int imageIndex, [System.Runtime.InteropServices.In()] int imageCount);
+    
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void ICameraReferenceImageEvents_OnStopAcquireImageEventHandler([System.Runtime.InteropServices.In()] bool error, [System.Runtime.InteropServices.In()] string errMsg);
     [ComImport()]
     [Guid("BE738994-A114-4FDE-9728-EFB1556DE68B")]
     [TypeLibType(((TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FNonExtensible)))]
