@@ -1,10 +1,12 @@
 using System.Drawing.Design;
+using System.Runtime.InteropServices;
 namespace IomLegacyRCW
 {
 	/// <summary>
 	/// Add and remove pairs behind the detector events. Remove needs a delegate equal to the one
 	/// added.
 	/// </summary>
+	[ComEventInterface(typeof(ICameraDetectorEvents), typeof(ICameraDetectorEvents_EventProvider))]
 	internal interface ICameraDetectorEvents_Event
 	{
 		void add_InsertionStateChanged(ICameraDetectorEvents_InsertionStateChangedEventHandler a);

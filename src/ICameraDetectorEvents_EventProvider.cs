@@ -206,6 +206,36 @@ namespace IomLegacyRCW
 		}
 
 		/// <summary>
+		/// Unadvises every sink still in the list by its cookie and releases the connection point,
+		/// as the last remove does. Also runs on the finalizer thread, where an exception would end
+		/// the process, so what Unadvise or the release throws is dropped.
+		/// </summary>
+		~ICameraDetectorEvents_EventProvider()
+		{
+			try
+			{
+				lock (this)
+				{
+					if (m_ConnectionPoint != null)
+					{
+						int count = m_aEventSinkHelpers.Count;
+						for (int num = 0; num < count; num++)
+						{
+							ICameraDetectorEvents_SinkHelper cameraDetectorEvents_SinkHelper = (ICameraDetectorEvents_SinkHelper)m_aEventSinkHelpers[num];
+							m_ConnectionPoint.Unadvise(cameraDetectorEvents_SinkHelper.m_dwCookie);
+						}
+						Marshal.ReleaseComObject(m_ConnectionPoint);
+						m_ConnectionPoint = null;
+						m_aEventSinkHelpers = null;
+					}
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		/// <summary>
 		/// The argument must implement IConnectionPointContainer, or the cast throws
 		/// InvalidCastException.
 		/// </summary>

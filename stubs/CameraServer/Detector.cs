@@ -1,16 +1,19 @@
 // Part of the plain stand-in for the camera's COM server (see Server.cs): the detector, its
 // acquisition parameters and its images.
 using System.Collections;
+using System.Runtime.InteropServices.ComTypes;
 using System.Collections.Generic;
 using IomLegacyRCW;
 using Rendario.Common.gen;
 
 namespace CameraServer
 {
-    public class Detector : ICameraDetector, CameraDetector, IJaiCameraDetector
+    public class Detector : ICameraDetector, CameraDetector, IJaiCameraDetector, IConnectionPointContainer
     {
         private readonly HashSet<enBeam> beams = new HashSet<enBeam>();
         private enInsertionState insertionState = enInsertionState.enInsertionState_Retracted;
+
+        public ConnectionPoint Events { get; } = new ConnectionPoint(typeof(ICameraDetectorEvents).GUID);
 
         public bool SafetyViolated { get; set; }
 
@@ -56,14 +59,37 @@ namespace CameraServer
 
         public IomAcquisitionCameraRCW.enCameraLocation Location => default;
 
+        public void FindConnectionPoint(ref System.Guid riid, out IConnectionPoint ppCP)
+        {
+            ppCP = Events.Find(riid);
+        }
+
+        public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum)
+        {
+            ppEnum = null;
+        }
+
         public void Connect(enBeam val)
         {
+            enCameraState before = State;
             beams.Add(val);
+            RaiseStateChanged(before);
         }
 
         public void Disconnect(enBeam val)
         {
+            enCameraState before = State;
             beams.Remove(val);
+            RaiseStateChanged(before);
+        }
+
+        private void RaiseStateChanged(enCameraState before)
+        {
+            enCameraState state = State;
+            if (state != before)
+            {
+                Events.Raise(sink => ((ICameraDetectorEvents)sink).StateChanged(state));
+            }
         }
 
         public void Enable()
@@ -83,12 +109,26 @@ namespace CameraServer
 
         public void Insert()
         {
-            insertionState = SafetyViolated ? enInsertionState.enInsertionState_Error : enInsertionState.enInsertionState_Inserted;
+            SetInsertionState(enInsertionState.enInsertionState_Inserting);
+            SetInsertionState(SafetyViolated ? enInsertionState.enInsertionState_Error : enInsertionState.enInsertionState_Inserted);
         }
 
         public void Retract()
         {
-            insertionState = enInsertionState.enInsertionState_Retracted;
+            SetInsertionState(enInsertionState.enInsertionState_Retracting);
+            SetInsertionState(enInsertionState.enInsertionState_Retracted);
+        }
+
+        private void SetInsertionState(enInsertionState state)
+        {
+            insertionState = state;
+            Events.Raise(sink => ((ICameraDetectorEvents)sink).InsertionStateChanged(state));
+        }
+
+        private void SetAcquisitionState(enCameraAcquisitionState state)
+        {
+            AcquisitionState = state;
+            Events.Raise(sink => ((ICameraDetectorEvents)sink).AcquisitionStateChanged(state));
         }
 
         public ICameraAcqParams GetDefaultAcqParams()
@@ -110,8 +150,10 @@ namespace CameraServer
 
         public Fei.Imaging.gen.IRawImage2 Acquire(ICameraAcqParams pParams, uint integrationCount)
         {
+            SetAcquisitionState(enCameraAcquisitionState.enCameraAcquisitionState_Acquiring);
             RawImage image = new RawImage(pParams, integrationCount);
             Image = image;
+            SetAcquisitionState(enCameraAcquisitionState.enCameraAcquisitionState_Idle);
             return image;
         }
 
@@ -124,7 +166,7 @@ namespace CameraServer
         {
             RawImage image = new RawImage(pParams, averageCount);
             Image = image;
-            AcquisitionState = enCameraAcquisitionState.enCameraAcquisitionState_Acquiring;
+            SetAcquisitionState(enCameraAcquisitionState.enCameraAcquisitionState_Acquiring);
             return image;
         }
 
@@ -135,7 +177,7 @@ namespace CameraServer
 
         public void StopContinuousAcquisition()
         {
-            AcquisitionState = enCameraAcquisitionState.enCameraAcquisitionState_Idle;
+            SetAcquisitionState(enCameraAcquisitionState.enCameraAcquisitionState_Idle);
         }
 
         public Rendario.Imaging.gen.IRawImage2 StartAcquireDark(ICameraAcqParams pParams)
