@@ -1,10 +1,12 @@
 using System.Drawing.Design;
+using System.Runtime.InteropServices;
 namespace IomLegacyRCW
 {
 	/// <summary>
 	/// Add and remove pairs for reference-image progress events. Remove matches the delegate with
 	/// Equals.
 	/// </summary>
+	[ComEventInterface(typeof(ICameraReferenceImageEvents), typeof(ICameraReferenceImageEvents_EventProvider))]
 	internal interface ICameraReferenceImageEvents_Event
 	{
 		void add_OnStartAcquireImage(ICameraReferenceImageEvents_OnStartAcquireImageEventHandler a);

@@ -207,6 +207,36 @@ namespace IomLegacyRCW
 		}
 
 		/// <summary>
+		/// Unadvises every sink still in the list by its cookie and releases the connection point,
+		/// as the last remove does. Also runs on the finalizer thread, where an exception would end
+		/// the process, so what Unadvise or the release throws is dropped.
+		/// </summary>
+		~ICameraReferenceImageEvents_EventProvider()
+		{
+			try
+			{
+				lock (this)
+				{
+					if (m_ConnectionPoint != null)
+					{
+						int count = m_aEventSinkHelpers.Count;
+						for (int num = 0; num < count; num++)
+						{
+							ICameraReferenceImageEvents_SinkHelper cameraReferenceImageEvents_SinkHelper = (ICameraReferenceImageEvents_SinkHelper)m_aEventSinkHelpers[num];
+							m_ConnectionPoint.Unadvise(cameraReferenceImageEvents_SinkHelper.m_dwCookie);
+						}
+						Marshal.ReleaseComObject(m_ConnectionPoint);
+						m_ConnectionPoint = null;
+						m_aEventSinkHelpers = null;
+					}
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		/// <summary>
 		/// The cast requires the source to implement IConnectionPointContainer, or it throws
 		/// InvalidCastException.
 		/// </summary>

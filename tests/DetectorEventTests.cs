@@ -5,7 +5,9 @@ using Xunit;
 
 namespace IomLegacyRCW.Tests
 {
-    public class DetectorEventTests
+    // Each test disposes its provider: under Mono, a provider left to the finalizer calls a
+    // connection point whose COM wrapper may already be finalized, and the process crashes.
+    public class DetectorEventTests : IDisposable
     {
         private readonly Server server = new Server();
         private readonly CameraDetectorClass detector;
@@ -15,6 +17,11 @@ namespace IomLegacyRCW.Tests
         {
             detector = server.CreateCameraDetector();
             events = (ICameraDetectorEvents_Event)ComEvents.Provider(typeof(CameraDetectorClass), server.Detector);
+        }
+
+        public void Dispose()
+        {
+            ((IDisposable)events).Dispose();
         }
 
         [Fact]

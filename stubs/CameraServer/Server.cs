@@ -4,6 +4,7 @@
 // library's declarations to the objects below.
 using System;
 using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
 using IomLegacyRCW;
 
 namespace CameraServer
@@ -75,8 +76,9 @@ namespace CameraServer
         }
     }
 
-    public class ReferenceImageControl : ICameraReferenceImageControl, CoCameraReferenceImageControl
+    public class ReferenceImageControl : ICameraReferenceImageControl, CoCameraReferenceImageControl, IConnectionPointContainer
     {
+        public const int ImageCount = 3;
         private readonly Detector detector;
 
         public ReferenceImageControl(Detector detector)
@@ -84,14 +86,42 @@ namespace CameraServer
             this.detector = detector;
         }
 
+        public ConnectionPoint Events { get; } = new ConnectionPoint(typeof(ICameraReferenceImageEvents).GUID);
+
+        public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP)
+        {
+            ppCP = Events.Find(riid);
+        }
+
+        public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum)
+        {
+            ppEnum = null;
+        }
+
         public void AcquireDarkCorrectionReferenceImages()
         {
-            detector.StartAcquireDark(detector.GetDefaultAcqParams());
+            AcquireReferenceImages(detector.StartAcquireDark);
         }
 
         public void AcquireGainCorrectionReferenceImages()
         {
-            detector.StartAcquireGain(detector.GetDefaultAcqParams());
+            AcquireReferenceImages(detector.StartAcquireGain);
+        }
+
+        private void AcquireReferenceImages(Func<ICameraAcqParams, Rendario.Imaging.gen.IRawImage2> makeImage)
+        {
+            Events.Raise(sink => ((ICameraReferenceImageEvents)sink).OnStartAcquireImage());
+            if (detector.GetInsertionState() != enInsertionState.enInsertionState_Inserted)
+            {
+                Events.Raise(sink => ((ICameraReferenceImageEvents)sink).OnStopAcquireImage(true, "The detector is not inserted"));
+                return;
+            }
+            for (int i = 1; i <= ImageCount; i++)
+            {
+                Events.Raise(sink => ((ICameraReferenceImageEvents)sink).OnAcquireImage(i, ImageCount));
+            }
+            makeImage(detector.GetDefaultAcqParams());
+            Events.Raise(sink => ((ICameraReferenceImageEvents)sink).OnStopAcquireImage(false, ""));
         }
     }
 }
