@@ -1,8 +1,9 @@
 // Part of the plain stand-in for the camera's COM server (see Server.cs): the detector, its
 // acquisition parameters and its images.
+using System;
 using System.Collections;
-using System.Runtime.InteropServices.ComTypes;
 using System.Collections.Generic;
+using System.Runtime.InteropServices.ComTypes;
 using IomLegacyRCW;
 using Rendario.Common.gen;
 
@@ -59,7 +60,7 @@ namespace CameraServer
 
         public IomAcquisitionCameraRCW.enCameraLocation Location => default;
 
-        public void FindConnectionPoint(ref System.Guid riid, out IConnectionPoint ppCP)
+        public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP)
         {
             ppCP = Events.Find(riid);
         }
@@ -276,7 +277,7 @@ namespace CameraServer
 
         public ResolutionCollection(params uint[] factors)
         {
-            items = System.Array.ConvertAll(factors, f => (IResolution)new Resolution { x = f, y = f });
+            items = Array.ConvertAll(factors, f => (IResolution)new Resolution { x = f, y = f });
         }
 
         public uint Count => (uint)items.Length;
