@@ -2,8 +2,6 @@ using Fei.Imaging.gen;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using System.Drawing.Design;
-using System.Security;
 namespace IomLegacyRCW
 {
 	/// <summary>

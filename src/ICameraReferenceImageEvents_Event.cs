@@ -1,4 +1,3 @@
-using System.Drawing.Design;
 using System.Runtime.InteropServices;
 namespace IomLegacyRCW
 {

@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using System.Drawing.Design;
 namespace IomLegacyRCW
 {
 	/// <summary>
