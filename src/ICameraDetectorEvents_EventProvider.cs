@@ -25,10 +25,8 @@ namespace IomLegacyRCW
 		/// </summary>
 		private void Init()
 		{
-			IConnectionPoint ConnectionPoint = null;
 			Guid guid = new Guid("{B7E24BFB-0B56-4D01-BA0A-A1E040FB9733}");
-			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out ConnectionPoint);
-			m_ConnectionPoint = ConnectionPoint;
+			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -45,11 +43,9 @@ namespace IomLegacyRCW
 				// Every add advises a new sink, even for a delegate already added. Adding it twice
 				// gives two sinks and two calls per event.
 				ICameraDetectorEvents_SinkHelper cameraDetectorEvents_SinkHelper = new ICameraDetectorEvents_SinkHelper();
-				int dwCookie = 0;
 				// Advise runs before the sink is stored, so if Advise throws, the list is
 				// unchanged.
-				m_ConnectionPoint.Advise(cameraDetectorEvents_SinkHelper, out dwCookie);
-				cameraDetectorEvents_SinkHelper.m_dwCookie = dwCookie;
+				m_ConnectionPoint.Advise(cameraDetectorEvents_SinkHelper, out cameraDetectorEvents_SinkHelper.m_dwCookie);
 				cameraDetectorEvents_SinkHelper.m_InsertionStateChangedDelegate = a;
 				m_aEventSinkHelpers.Add(cameraDetectorEvents_SinkHelper);
 			}
@@ -107,9 +103,7 @@ namespace IomLegacyRCW
 					Init();
 				}
 				ICameraDetectorEvents_SinkHelper cameraDetectorEvents_SinkHelper = new ICameraDetectorEvents_SinkHelper();
-				int dwCookie = 0;
-				m_ConnectionPoint.Advise(cameraDetectorEvents_SinkHelper, out dwCookie);
-				cameraDetectorEvents_SinkHelper.m_dwCookie = dwCookie;
+				m_ConnectionPoint.Advise(cameraDetectorEvents_SinkHelper, out cameraDetectorEvents_SinkHelper.m_dwCookie);
 				cameraDetectorEvents_SinkHelper.m_StateChangedDelegate = a;
 				m_aEventSinkHelpers.Add(cameraDetectorEvents_SinkHelper);
 			}
@@ -160,9 +154,7 @@ namespace IomLegacyRCW
 					Init();
 				}
 				ICameraDetectorEvents_SinkHelper cameraDetectorEvents_SinkHelper = new ICameraDetectorEvents_SinkHelper();
-				int dwCookie = 0;
-				m_ConnectionPoint.Advise(cameraDetectorEvents_SinkHelper, out dwCookie);
-				cameraDetectorEvents_SinkHelper.m_dwCookie = dwCookie;
+				m_ConnectionPoint.Advise(cameraDetectorEvents_SinkHelper, out cameraDetectorEvents_SinkHelper.m_dwCookie);
 				cameraDetectorEvents_SinkHelper.m_AcquisitionStateChangedDelegate = a;
 				m_aEventSinkHelpers.Add(cameraDetectorEvents_SinkHelper);
 			}

@@ -25,12 +25,10 @@ namespace IomLegacyRCW
 		/// </summary>
 		private void Init()
 		{
-			IConnectionPoint ConnectionPoint = null;
 			// IID of the reference-image event interface. It must match a connection point the
 			// source exposes.
 			Guid guid = new Guid("{E63896CB-4621-48B4-9215-856EF05C5E3A}");
-			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out ConnectionPoint);
-			m_ConnectionPoint = ConnectionPoint;
+			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -47,10 +45,8 @@ namespace IomLegacyRCW
 				// Each add advises its own sink, so adding a delegate twice means it runs twice
 				// per event.
 				ICameraReferenceImageEvents_SinkHelper cameraReferenceImageEvents_SinkHelper = new ICameraReferenceImageEvents_SinkHelper();
-				int dwCookie = 0;
 				// Advise comes before Add, so a failed Advise leaves the list as it was.
-				m_ConnectionPoint.Advise(cameraReferenceImageEvents_SinkHelper, out dwCookie);
-				cameraReferenceImageEvents_SinkHelper.m_dwCookie = dwCookie;
+				m_ConnectionPoint.Advise(cameraReferenceImageEvents_SinkHelper, out cameraReferenceImageEvents_SinkHelper.m_dwCookie);
 				cameraReferenceImageEvents_SinkHelper.m_OnStartAcquireImageDelegate = a;
 				m_aEventSinkHelpers.Add(cameraReferenceImageEvents_SinkHelper);
 			}
@@ -108,9 +104,7 @@ namespace IomLegacyRCW
 					Init();
 				}
 				ICameraReferenceImageEvents_SinkHelper cameraReferenceImageEvents_SinkHelper = new ICameraReferenceImageEvents_SinkHelper();
-				int dwCookie = 0;
-				m_ConnectionPoint.Advise(cameraReferenceImageEvents_SinkHelper, out dwCookie);
-				cameraReferenceImageEvents_SinkHelper.m_dwCookie = dwCookie;
+				m_ConnectionPoint.Advise(cameraReferenceImageEvents_SinkHelper, out cameraReferenceImageEvents_SinkHelper.m_dwCookie);
 				cameraReferenceImageEvents_SinkHelper.m_OnAcquireImageDelegate = a;
 				m_aEventSinkHelpers.Add(cameraReferenceImageEvents_SinkHelper);
 			}
@@ -161,9 +155,7 @@ namespace IomLegacyRCW
 					Init();
 				}
 				ICameraReferenceImageEvents_SinkHelper cameraReferenceImageEvents_SinkHelper = new ICameraReferenceImageEvents_SinkHelper();
-				int dwCookie = 0;
-				m_ConnectionPoint.Advise(cameraReferenceImageEvents_SinkHelper, out dwCookie);
-				cameraReferenceImageEvents_SinkHelper.m_dwCookie = dwCookie;
+				m_ConnectionPoint.Advise(cameraReferenceImageEvents_SinkHelper, out cameraReferenceImageEvents_SinkHelper.m_dwCookie);
 				cameraReferenceImageEvents_SinkHelper.m_OnStopAcquireImageDelegate = a;
 				m_aEventSinkHelpers.Add(cameraReferenceImageEvents_SinkHelper);
 			}
