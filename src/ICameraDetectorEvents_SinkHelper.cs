@@ -20,27 +20,27 @@ namespace IomLegacyRCW
 		/// </summary>
 		public int m_dwCookie;
 
-		public void InsertionStateChanged(enInsertionState a)
+		public void InsertionStateChanged(enInsertionState val)
 		{
 			if (m_InsertionStateChangedDelegate != null)
 			{
-				m_InsertionStateChangedDelegate(a);
+				m_InsertionStateChangedDelegate(val);
 			}
 		}
 
-		public void StateChanged(enCameraState a)
+		public void StateChanged(enCameraState val)
 		{
 			if (m_StateChangedDelegate != null)
 			{
-				m_StateChangedDelegate(a);
+				m_StateChangedDelegate(val);
 			}
 		}
 
-		public void AcquisitionStateChanged(enCameraAcquisitionState a)
+		public void AcquisitionStateChanged(enCameraAcquisitionState val)
 		{
 			if (m_AcquisitionStateChangedDelegate != null)
 			{
-				m_AcquisitionStateChangedDelegate(a);
+				m_AcquisitionStateChangedDelegate(val);
 			}
 		}
 

@@ -31,19 +31,19 @@ namespace IomLegacyRCW
 		/// <summary>
 		/// Both arguments are forwarded as received, with no checks.
 		/// </summary>
-		public void OnAcquireImage(int a, int b)
+		public void OnAcquireImage(int imageIndex, int imageCount)
 		{
 			if (m_OnAcquireImageDelegate != null)
 			{
-				m_OnAcquireImageDelegate(a, b);
+				m_OnAcquireImageDelegate(imageIndex, imageCount);
 			}
 		}
 
-		public void OnStopAcquireImage(bool a, string b)
+		public void OnStopAcquireImage(bool error, string errMsg)
 		{
 			if (m_OnStopAcquireImageDelegate != null)
 			{
-				m_OnStopAcquireImageDelegate(a, b);
+				m_OnStopAcquireImageDelegate(error, errMsg);
 			}
 		}
 
